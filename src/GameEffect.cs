@@ -16,8 +16,8 @@ public class GameEffect : MonoBehaviour
     private void Awake()
     {
         Instance = this;
-        // -1 equals SleepTimeout.NeverSleep, which keeps the screen on while shaking.
-        Screen.sleepTimeout = -1;
+        // Keeps the screen on while shaking.
+        Screen.sleepTimeout = SleepTimeout.NeverSleep;
     }
 
     private void Start()

@@ -12,7 +12,7 @@ public class GameScript : MonoBehaviour
     private void Awake()
     {
         Instance = this;
-        Screen.sleepTimeout = -1;
+        Screen.sleepTimeout = SleepTimeout.NeverSleep;
     }
 
     private void Update() { }

@@ -61,6 +61,11 @@ public static class Screen
     public static int sleepTimeout;
 }
 
+public static class SleepTimeout
+{
+    public const int NeverSleep = -1;
+}
+
 public static class Input
 {
     public static Vector3 acceleration;
